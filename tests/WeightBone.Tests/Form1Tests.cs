@@ -22,14 +22,17 @@ namespace WeightBone.Tests
 			return (ComboBox)form.Controls[name];
 		}
 
-		static string Weigh(Form form, int year, int month, int day, int hour)
+		// Picks the four items, clicks 称一称 and checks the weight and verse that lb_wight shows.
+		static void AssertWeighs(Form form, int year, int month, int day, int hour, string weight, string verse)
 		{
 			Combo(form, "cb_Year").SelectedIndex = year;
 			Combo(form, "cb_Month").SelectedIndex = month;
 			Combo(form, "cb_Day").SelectedIndex = day;
 			Combo(form, "cb_Hour").SelectedIndex = hour;
 			((Button)form.Controls["bt_wight"]).PerformClick();
-			return form.Controls["lb_wight"].Text;
+			string shown = form.Controls["lb_wight"].Text;
+			Assert.Contains(weight, shown);
+			Assert.EndsWith(verse, shown);
 		}
 
 		// Clicks, reads the text of the modal message box that opens, and closes it.
@@ -80,13 +83,9 @@ namespace WeightBone.Tests
 			using (Form1 form = ShownForm())
 			{
 				// 1940, month 1, day 1, 子: 12 + 6 + 5 + 16 = 39.
-				string first = Weigh(form, 0, 0, 0, 0);
-				Assert.Contains("3两9钱", first);
-				Assert.EndsWith(Form1.string_Wigth[17], first);
+				AssertWeighs(form, 0, 0, 0, 0, "3两9钱", Form1.string_Wigth[17]);
 				// 1951, month 4, day 7, 未: 12 + 9 + 8 + 8 = 37.
-				string second = Weigh(form, 11, 3, 6, 7);
-				Assert.Contains("3两7钱", second);
-				Assert.EndsWith(Form1.string_Wigth[15], second);
+				AssertWeighs(form, 11, 3, 6, 7, "3两7钱", Form1.string_Wigth[15]);
 			}
 		}
 
@@ -96,13 +95,9 @@ namespace WeightBone.Tests
 			using (Form1 form = ShownForm())
 			{
 				// 1968, month 5, day 1, 丑: 4 + 5 + 5 + 6 = 20, under 22, so the first verse.
-				string lightest = Weigh(form, 28, 4, 0, 1);
-				Assert.Contains("2两0钱", lightest);
-				Assert.EndsWith(Form1.string_Wigth[0], lightest);
+				AssertWeighs(form, 28, 4, 0, 1, "2两0钱", Form1.string_Wigth[0]);
 				// 1978, month 3, day 18, 子: 19 + 18 + 18 + 16 = 71, the last verse.
-				string heaviest = Weigh(form, 38, 2, 17, 0);
-				Assert.Contains("7两1钱", heaviest);
-				Assert.EndsWith(Form1.string_Wigth[Form1.string_Wigth.Length - 1], heaviest);
+				AssertWeighs(form, 38, 2, 17, 0, "7两1钱", Form1.string_Wigth[Form1.string_Wigth.Length - 1]);
 			}
 		}
 
