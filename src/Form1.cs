@@ -355,7 +355,7 @@ namespace WeightBone
 			lb_wight.Text="\n                   "+(wgt/10)+"两"+(wgt%10)+"钱\n\n    ";
 			// Verse index is the total minus 22, so 22 (2两2钱) maps to the first verse and each
 			// qian above it moves one verse on. Totals under 22 are clamped to the first verse.
-			lb_wight.Text+=string_Wigth[Math.Max(wgt-22,0)].ToString();
+			lb_wight.Text+=string_Wigth[Math.Max(wgt-22,0)];
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)
